@@ -1,0 +1,58 @@
+namespace FinanceCalc.Pages
+{
+    using System;
+    using Xamarin.Forms;
+    using Xamarin.Forms.Xaml;
+
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class PostTax : ContentPage
+    {
+        public PostTax()
+        {
+            this.InitializeComponent();
+            this.Title = "Post Tax calculator";
+        }
+
+        private void btnCalculate_Clicked(object sender, EventArgs e)
+        {
+            string strPrincipalAmt = this.txtAmt.Text.Trim();
+            if (string.IsNullOrEmpty(strPrincipalAmt))
+            {
+                this.ctlInfo.Show("Enter principal amount.", "Info");
+                return;
+            }
+
+            string strInterestRate = this.txtRate.Text.Trim();
+            if (string.IsNullOrEmpty(strInterestRate))
+            {
+                this.ctlInfo.Show("Enter interest rate.", "Info");
+                return;
+            }
+
+            // This field holds the tax bracket percent, not a tenure; the XAML caps it at two
+            // digits.
+            string strTenure = this.txtIncomeTax.Text.Trim();
+            if (string.IsNullOrEmpty(strTenure))
+            {
+                this.ctlInfo.Show("Enter tenure(year)", "Info");
+                return;
+            }
+
+            // Parse throws on text that is not a number, such as a lone sign or separator.
+            double amount = double.Parse(strPrincipalAmt);
+            double interestRate = double.Parse(strInterestRate);
+            double tenure = double.Parse(strTenure);
+
+            // Interest after tax: tax percent of the rate is removed. Example: rate 8, tax 30
+            // gives 8 - 2.4 = 5.6.
+            double p = interestRate - ((interestRate * tenure) / 100);
+
+            int t = 1;
+            double r = p / 100;
+            // Simple interest over one year. Example: amount 10000 at 5.6 gives 10560.
+            double maturity = amount + amount * t * r;
+            this.lblMaturity.Text = maturity.ToString("0.##");
+            this.lblEffectiveRate.Text = p.ToString("0.##");
+        }
+    }
+}

@@ -1,0 +1,79 @@
+namespace FinanceCalc.Pages
+{
+    using System;
+
+    using Xamarin.Forms;
+    using Xamarin.Forms.Xaml;
+
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class SIPCalc : ContentPage
+    {
+        public SIPCalc()
+        {
+            InitializeComponent();
+            Title = "SIP Calculator";
+            // Starts on Monthly so the switch always sees a valid index.
+            drp.SelectedIndex = 0;
+        }
+
+        void btnCalculate_Clicked(object sender, EventArgs e)
+        {
+            string strPrincipal = txtAmt.Text.Trim();
+            if (string.IsNullOrEmpty(strPrincipal))
+            {
+                ctlInfo.Show("Enter principal amount.", "Info");
+                return;
+            }
+            string strRate = txtRate.Text.Trim();
+            if (string.IsNullOrEmpty(strRate))
+            {
+                ctlInfo.Show("Enter interest rate.", "Info");
+                return;
+            }
+            string strTenure = txtIncomeTax.Text.Trim();
+            if (string.IsNullOrEmpty(strTenure))
+            {
+                ctlInfo.Show("Enter tenure(year)", "Info");
+                return;
+            }
+            // Trimmed fields are known non-empty here, but non-numeric text still makes Parse
+            // throw.
+            double principal = double.Parse(strPrincipal);
+            double rate = double.Parse(strRate);
+            double tenure = double.Parse(strTenure);
+            double _R = 0.0;
+            double _N = 0.0;
+            switch (drp.SelectedIndex)
+            {
+                case 0:
+                    //Monthly
+                    _R = (rate / 100 / 12);
+                    _N = tenure;
+                    break;
+                case 1:
+                    //Quaterly
+                    _R = (rate / 100 / 4);
+                    // _N can be fractional, e.g. 10 months quarterly gives 3.33 periods, which
+                    // Math.Pow accepts.
+                    _N = tenure / 3;
+                    break;
+                case 2:
+                    //Half Yearly
+                    _R = (rate / 100 / 2);
+                    _N = tenure / 6;
+                    break;
+                case 3:
+                    //Yearly
+                    _R = (rate / 100 / 1);
+                    _N = (tenure / 12);
+                    break;
+            }
+            // Future value of an annuity due: each deposit compounds _N periods including the one
+            // it is made in. Example: 1000 monthly at 12% for 12 months gives _R 0.01, _N 12,
+            // about 12809.33. A zero rate divides by zero, and an unmatched picker index leaves
+            // both at zero.
+            double maturity = principal * (((Math.Pow(1 + _R, _N) - 1) / _R)) * (1 + _R);
+            lblMaturity.Text = maturity.ToString("0.##");
+        }
+    }
+}
