@@ -74,6 +74,8 @@ namespace FinanceCalc.Pages
             // both at zero.
             double maturity = principal * (((Math.Pow(1 + _R, _N) - 1) / _R)) * (1 + _R);
             lblMaturity.Text = maturity.ToString("0.##");
+            // Total investment: one deposit for each of the _N periods the formula counts.
+            lblEffectiveRate.Text = (principal * _N).ToString("0.##");
         }
     }
 }
