@@ -9,7 +9,7 @@ namespace FinanceCalc
     public partial class EMIView : global::Xamarin.Forms.ContentPage
     {
         ObservableCollection<EMIdata> lst = new ObservableCollection<EMIdata>();
-		public EMIView(double princ, double rate, int tenure, double emi)
+		public EMIView(double princ, double rate, double tenure, double emi)
         {
 		    InitializeComponent();
             // Header row is the first list item, styled like data rows because all fields are

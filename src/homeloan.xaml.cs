@@ -118,21 +118,20 @@ namespace FinanceCalc
         void btnCalculate_Clicked(object sender, System.EventArgs e)
         {
             var amtstr = txtAmt.Text.Trim();
-            // An empty field stops with a prompt; text that is not a number still reaches Parse
-            // and throws.
-            if (string.IsNullOrEmpty(amtstr))
+            // An empty field, or text that is not a number, stops with a prompt.
+            if (string.IsNullOrEmpty(amtstr) || !double.TryParse(amtstr, out _))
             {
                 ctlInfo.Show("Enter principal amount.", "Info");
                 return;
             }
             var ratestr = txtRate.Text.Trim();
-            if (string.IsNullOrEmpty(ratestr))
+            if (string.IsNullOrEmpty(ratestr) || !double.TryParse(ratestr, out _))
             {
                 ctlInfo.Show("Enter interest rate.", "Info");
                 return;
             }
             var tenurestr = txtTenure.Text.Trim();
-            if (string.IsNullOrEmpty(tenurestr))
+            if (string.IsNullOrEmpty(tenurestr) || !double.TryParse(tenurestr, out _))
             {
                 ctlInfo.Show("Enter tenure(year)", "Info");
                 return;
@@ -140,15 +139,19 @@ namespace FinanceCalc
             double amt = double.Parse(amtstr);
             double rate = double.Parse(ratestr);
             // Tenure is turned into months here for the loan formula only; every other case
-            // re-parses tenurestr with int.Parse, so a decimal tenure works for loans but throws
-            // for cases 4 to 9.
+            // re-parses tenurestr in its own unit.
             double tenure = double.Parse(tenurestr) * 12;
 
             switch (id)
             {
                 case 4:
                     double sum = 0;
-                    int years = int.Parse(tenurestr);
+                    // Deposits are yearly, so the provident fund takes whole years.
+                    if (!int.TryParse(tenurestr, out int years))
+                    {
+                        ctlInfo.Show("Enter tenure(year)", "Info");
+                        return;
+                    }
                     double r = rate;
                     // Each yearly deposit compounds for the years it stays in: the first for all
                     // years, the last for one. Example: 1000 a year at 10% for 2 years gives
@@ -168,7 +171,7 @@ namespace FinanceCalc
                     break;
 
                 case 5:
-                    int t = int.Parse(tenurestr);
+                    double t = double.Parse(tenurestr);
                     double ams = rate;
                     // Pay plus D.A. (entered in the rate field) times 15 days per year of service
                     // over a 26 working-day month. Example: 26000 with no D.A. for 10 years gives
@@ -179,23 +182,23 @@ namespace FinanceCalc
                     break;
 
                 case 6:
-                    CalculateRD(amt, int.Parse(tenurestr), rate);
+                    CalculateRD(amt, double.Parse(tenurestr), rate);
                     grdResult.IsVisible = true;
                     btnEmi.IsVisible = false;
                     break;
                 case 7:
 
-                    SimpleInterest(amt, int.Parse(tenurestr), rate);
+                    SimpleInterest(amt, double.Parse(tenurestr), rate);
                     grdResult.IsVisible = true;
                     btnEmi.IsVisible = false;
                     break;
                 case 8:							
-                    CompoundInterest(amt, int.Parse(tenurestr), rate);
+                    CompoundInterest(amt, double.Parse(tenurestr), rate);
                     grdResult.IsVisible = true;
                     btnEmi.IsVisible = false;
                     break;
                 case 9:
-                    FixedDeposit(amt, int.Parse(tenurestr), rate);
+                    FixedDeposit(amt, double.Parse(tenurestr), rate);
                     grdResult.IsVisible = true;
                     btnEmi.IsVisible = false;
                     break;
@@ -218,10 +221,10 @@ namespace FinanceCalc
             }
         }
 
-        void CalculateRD(double amt, int tenure, double rate)
+        void CalculateRD(double amt, double tenure, double rate)
         {
             double amt1, rate1;
-            int tenure1;
+            double tenure1;
             amt1 = amt;
             tenure1 = tenure;
             rate1 = rate / 100;
@@ -253,10 +256,10 @@ namespace FinanceCalc
 
         }
 
-        void SimpleInterest(double amt, int tenure1, double rate1)
+        void SimpleInterest(double amt, double tenure1, double rate1)
         {
             double principalAmount = amt;
-            int tenureInYear = tenure1;
+            double tenureInYear = tenure1;
             double r = rate1 / 100;
             // Simple interest: P + P*n*r. Example: 1000 at 5% for 3 years gives 1150.
             double mAmount = principalAmount + (principalAmount * tenureInYear * r);
@@ -271,7 +274,7 @@ namespace FinanceCalc
 
         }
 
-        void CompoundInterest(double amt, int tenure1, double rate1)
+        void CompoundInterest(double amt, double tenure1, double rate1)
         {
 
 
@@ -321,18 +324,21 @@ namespace FinanceCalc
         async void btnEmi_Clicked(object sender, System.EventArgs e)
         {
             // These re-read the entry fields rather than the values used in the last calculation,
-            // so edits made after Calculate reach EMIView.
-            double principal = double.Parse(txtAmt.Text.Trim());
-            double rate =  double.Parse(txtRate.Text.Trim());
-            // Tenure is passed in years, without the Trim used for the other fields.
-            int tenure =  int.Parse(txtTenure.Text);
+            // so edits made after Calculate reach EMIView, once they are numbers again.
+            if (!double.TryParse(txtAmt.Text.Trim(), out double principal) || !double.TryParse(txtRate.Text.Trim(), out double rate)
+                // Tenure is passed in years, without the Trim used for the other fields.
+                || !double.TryParse(txtTenure.Text, out double tenure))
+            {
+                ctlInfo.Show("Enter principal amount, interest rate and tenure(year)", "Info");
+                return;
+            }
 
             // The EMI is parsed back from its formatted label, so it carries at most two decimals.
             double emi = double.Parse(lblEMi.Text);
             await Navigation.PushAsync(new EMIView(principal,rate,tenure, emi));
         }
 
-        void FixedDeposit(double amt, int tenure1, double rate1)
+        void FixedDeposit(double amt, double tenure1, double rate1)
         {
             try
             {

@@ -16,14 +16,14 @@ namespace FinanceCalc.Pages
         private void btnCalculate_Clicked(object sender, EventArgs e)
         {
             string strPrincipalAmt = this.txtAmt.Text.Trim();
-            if (string.IsNullOrEmpty(strPrincipalAmt))
+            if (string.IsNullOrEmpty(strPrincipalAmt) || !double.TryParse(strPrincipalAmt, out _))
             {
                 this.ctlInfo.Show("Enter principal amount.", "Info");
                 return;
             }
 
             string strInterestRate = this.txtRate.Text.Trim();
-            if (string.IsNullOrEmpty(strInterestRate))
+            if (string.IsNullOrEmpty(strInterestRate) || !double.TryParse(strInterestRate, out _))
             {
                 this.ctlInfo.Show("Enter interest rate.", "Info");
                 return;
@@ -32,13 +32,12 @@ namespace FinanceCalc.Pages
             // This field holds the tax bracket percent, not a tenure; the XAML caps it at two
             // digits.
             string strTenure = this.txtIncomeTax.Text.Trim();
-            if (string.IsNullOrEmpty(strTenure))
+            if (string.IsNullOrEmpty(strTenure) || !double.TryParse(strTenure, out _))
             {
                 this.ctlInfo.Show("Enter tenure(year)", "Info");
                 return;
             }
 
-            // Parse throws on text that is not a number, such as a lone sign or separator.
             double amount = double.Parse(strPrincipalAmt);
             double interestRate = double.Parse(strInterestRate);
             double tenure = double.Parse(strTenure);

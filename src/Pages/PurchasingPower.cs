@@ -47,30 +47,29 @@ namespace FinanceCalc.Pages {
         }
         
         /// <summary>
-        /// Checks amount, rate and years in that order; the first empty one shows a message and
-        /// stops, leaving any earlier result on screen.
+        /// Checks amount, rate and years in that order; the first one empty or not a number shows a
+        /// message and stops, leaving any earlier result on screen.
         /// </summary>
         private void btnCalculate_Clicked(object sender, System.EventArgs e) {
             // Trimming first means text of only spaces counts as empty.
             var sAmt = txtAmt.Text.Trim();
-            if (string.IsNullOrEmpty(sAmt)) {
+            if (string.IsNullOrEmpty(sAmt) || !double.TryParse(sAmt, out _)) {
                 ctlInfo.Show("Enter principal amount.", "Info");
                 return;
             }
             var sRate = txtRate.Text.Trim();
-            if (string.IsNullOrEmpty(sRate)) {
+            if (string.IsNullOrEmpty(sRate) || !double.TryParse(sRate, out _)) {
                 ctlInfo.Show("Enter interest rate.", "Info");
                 return;
             }
             // txtIncomeTax holds the number of years; its layout caps it at two characters, so at
             // most 99.
             var sTen = txtIncomeTax.Text.Trim();
-            if (string.IsNullOrEmpty(sTen)) {
+            if (string.IsNullOrEmpty(sTen) || !double.TryParse(sTen, out _)) {
                 ctlInfo.Show("Enter tenure(year)", "Info");
                 return;
             }
-            // Only emptiness is checked above, so text that is not a number makes Parse throw a
-            // FormatException; parsing follows the device culture.
+            // Text that is not a number stopped above; parsing follows the device culture.
             var na = double.Parse(sAmt);
             var rate = double.Parse(sRate);
             var ten = double.Parse(sTen);

@@ -19,25 +19,24 @@ namespace FinanceCalc.Pages
         void btnCalculate_Clicked(object sender, EventArgs e)
         {
             string strPrincipal = txtAmt.Text.Trim();
-            if (string.IsNullOrEmpty(strPrincipal))
+            if (string.IsNullOrEmpty(strPrincipal) || !double.TryParse(strPrincipal, out _))
             {
                 ctlInfo.Show("Enter principal amount.", "Info");
                 return;
             }
             string strRate = txtRate.Text.Trim();
-            if (string.IsNullOrEmpty(strRate))
+            if (string.IsNullOrEmpty(strRate) || !double.TryParse(strRate, out _))
             {
                 ctlInfo.Show("Enter interest rate.", "Info");
                 return;
             }
             string strTenure = txtIncomeTax.Text.Trim();
-            if (string.IsNullOrEmpty(strTenure))
+            if (string.IsNullOrEmpty(strTenure) || !double.TryParse(strTenure, out _))
             {
                 ctlInfo.Show("Enter tenure(year)", "Info");
                 return;
             }
-            // Trimmed fields are known non-empty here, but non-numeric text still makes Parse
-            // throw.
+            // Trimmed fields are known to be numbers here.
             double principal = double.Parse(strPrincipal);
             double rate = double.Parse(strRate);
             double tenure = double.Parse(strTenure);

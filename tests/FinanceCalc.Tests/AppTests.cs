@@ -83,6 +83,18 @@ namespace FinanceCalc.Tests
             Assert.Equal(13, rows.Count);
             Assert.Equal("Month", rows[0].month);
             Assert.Equal(new[] { "1", "7884.88", "1000" }, new[] { rows[1].month, rows[1].principal, rows[1].interest });
+
+            host.Run("back");
+            host.Run("type txtTenure 1.5");
+            host.Run("click btnCalculate");
+            host.Run("click btnEmi");
+            Assert.Equal(19, host.Top.FindByName<ListView>("lstView").ItemsSource.Cast<EMIdata>().Count());
+
+            host.Run("back");
+            host.Run("type txtAmt x");
+            host.Run("click btnEmi");
+            Assert.IsType<homeloan>(host.Top);
+            Assert.True(host.Top.FindByName<InfoCtl>("ctlInfo").IsVisible);
         }
 
         [Fact]
@@ -113,6 +125,18 @@ namespace FinanceCalc.Tests
         {
             Calculate(7, "1000", "5", "3");
             Assert.Equal(new[] { "1150", "150", "1000" }, new[] { Text("lblEMi"), Text("lblInterest"), Text("lblTotal") });
+        }
+
+        [Theory]
+        [InlineData(5, "26000", "0", "0.5", "7500")]
+        [InlineData(6, "1000", "10", "13.5", "14337.45")]
+        [InlineData(7, "1000", "5", "1.5", "1075")]
+        [InlineData(8, "1000", "10", "1.5", "1153.69")]
+        [InlineData(9, "1000", "10", "1.5", "1153.69")]
+        public void AFractionalTenureIsComputed(int row, string amount, string rate, string tenure, string expected)
+        {
+            Calculate(row, amount, rate, tenure);
+            Assert.Equal(expected, Text("lblEMi"));
         }
 
         [Theory]
@@ -187,7 +211,12 @@ namespace FinanceCalc.Tests
         [InlineData(12, "", "12", "12", "Enter principal amount.")]
         [InlineData(12, "100", "", "12", "Enter interest rate.")]
         [InlineData(12, "100", "12", "", "Enter tenure(year)")]
-        public void AnEmptyFieldShowsItsMessageUntilOk(int row, string amount, string rate, string third, string message)
+        [InlineData(1, ".", "12", "1", "Enter principal amount.")]
+        [InlineData(4, "1000", "10", "2.5", "Enter tenure(year)")]
+        [InlineData(10, "100", "-", "30", "Enter interest rate.")]
+        [InlineData(11, "100", "5", ".", "Enter tenure(year)")]
+        [InlineData(12, "abc", "12", "12", "Enter principal amount.")]
+        public void AnEmptyOrNonNumericFieldShowsItsMessageUntilOk(int row, string amount, string rate, string third, string message)
         {
             Calculate(row, amount, rate, third);
             var info = host.Top.FindByName<InfoCtl>("ctlInfo");
