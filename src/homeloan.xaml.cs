@@ -207,10 +207,10 @@ namespace FinanceCalc
                     double divider = System.Math.Pow(1 + rate, tenure);
                     // This is the standard annuity factor (1+r)^n / ((1+r)^n - 1), so emi =
                     // P*r*(1+r)^n/((1+r)^n-1). Example: P=100000, 12% a year gives r=0.01, n=12
-                    // months, emi is about 8884.88. A zero rate makes the divider infinite, and
-                    // the result NaN.
+                    // months, emi is about 8884.88. A zero rate splits the principal evenly over
+                    // the months.
                     divider = System.Math.Pow(1 + rate, tenure) / (divider - 1);
-                    double emi = amt * rate * divider;
+                    double emi = rate == 0 ? amt / tenure : amt * rate * divider;
                     double total = emi * tenure;
                     lblEMi.Text = emi.ToString("0.##");
                     lblInterest.Text = (total - amt).ToString("0.##");
@@ -231,26 +231,27 @@ namespace FinanceCalc
             double quart_rate = rate1 / 4, quart_ten = ((double)tenure1) / 3;
             // The monthly deposit stream is treated as compounding quarterly: the numerator grows
             // over tenure/3 quarters and the denominator turns one month into a third of a
-            // quarter. Every block below follows this pattern with its own period length.
-            double value = amt1 * (System.Math.Pow(1 + quart_rate, quart_ten) - 1) / (1 - System.Math.Pow(1 + quart_rate, (-1.0 / 3.0)));
+            // quarter. Every block below follows this pattern with its own period length; a zero
+            // rate leaves the deposits alone.
+            double value = rate1 == 0 ? amt1 * tenure1 : amt1 * (System.Math.Pow(1 + quart_rate, quart_ten) - 1) / (1 - System.Math.Pow(1 + quart_rate, (-1.0 / 3.0)));
             // RD reuses the three result rows and the fourth option row for four compounding
             // frequencies instead of EMI, interest and total.
             lblEMIDisplayText.Text = "Quarterly Compounding";
             lblEMi.Text = value.ToString("0.##");
             quart_rate = rate1 / 12; quart_ten = tenure1;
             // With monthly compounding the exponent is -1, so the denominator is 1 - 1/(1+r/12).
-            value = amt1 * (System.Math.Pow(1 + quart_rate, quart_ten) - 1) / (1 - System.Math.Pow(1 + quart_rate, (-1.0 / 1.0)));
+            value = rate1 == 0 ? amt1 * tenure1 : amt1 * (System.Math.Pow(1 + quart_rate, quart_ten) - 1) / (1 - System.Math.Pow(1 + quart_rate, (-1.0 / 1.0)));
             lblInterestDisplayText.Text = "Monthly Compounding";
             lblInterest.Text = value.ToString("0.##");
             quart_rate = rate1 / 2;
             // Months over 12 times 2 gives the number of half years; a month is a sixth of one.
             quart_ten = ((double)tenure1) / 12 * 2;
-            value = amt1 * (System.Math.Pow(1 + quart_rate, quart_ten) - 1) / (1 - System.Math.Pow(1 + quart_rate, (-1.0 / 6.0)));
+            value = rate1 == 0 ? amt1 * tenure1 : amt1 * (System.Math.Pow(1 + quart_rate, quart_ten) - 1) / (1 - System.Math.Pow(1 + quart_rate, (-1.0 / 6.0)));
             lblTotalDisplayText.Text = "Half Yearly Compounding";
             lblTotal.Text = value.ToString("0.##");
             // Months over 12 gives years; a month is a twelfth of one.
             quart_rate = rate1; quart_ten = ((double)tenure1) / 12;
-            value = amt1 * (System.Math.Pow(1 + quart_rate, quart_ten) - 1) / (1 - System.Math.Pow(1 + quart_rate, (-1.0 / 12.0)));
+            value = rate1 == 0 ? amt1 * tenure1 : amt1 * (System.Math.Pow(1 + quart_rate, quart_ten) - 1) / (1 - System.Math.Pow(1 + quart_rate, (-1.0 / 12.0)));
             lblOption4text.Text = "Yearly Compounding";
             lblOption4Val.Text = value.ToString("0.##");
 

@@ -69,9 +69,9 @@ namespace FinanceCalc.Pages
             }
             // Future value of an annuity due: each deposit compounds _N periods including the one
             // it is made in. Example: 1000 monthly at 12% for 12 months gives _R 0.01, _N 12,
-            // about 12809.33. A zero rate divides by zero, and an unmatched picker index leaves
-            // both at zero.
-            double maturity = principal * (((Math.Pow(1 + _R, _N) - 1) / _R)) * (1 + _R);
+            // about 12809.33. A zero rate is the deposits alone, and an unmatched picker index
+            // leaves both at zero.
+            double maturity = _R == 0 ? principal * _N : principal * (((Math.Pow(1 + _R, _N) - 1) / _R)) * (1 + _R);
             lblMaturity.Text = maturity.ToString("0.##");
             // Total investment: one deposit for each of the _N periods the formula counts.
             lblEffectiveRate.Text = (principal * _N).ToString("0.##");
