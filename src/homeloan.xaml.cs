@@ -223,35 +223,31 @@ namespace FinanceCalc
 
         void CalculateRD(double amt, double tenure, double rate)
         {
-            double amt1, rate1;
-            double tenure1;
-            amt1 = amt;
-            tenure1 = tenure;
-            rate1 = rate / 100;
-            double quart_rate = rate1 / 4, quart_ten = ((double)tenure1) / 3;
+            double annualRate = rate / 100;
+            double periodRate = annualRate / 4, periods = tenure / 3;
             // The monthly deposit stream is treated as compounding quarterly: the numerator grows
             // over tenure/3 quarters and the denominator turns one month into a third of a
             // quarter. Every block below follows this pattern with its own period length; a zero
             // rate leaves the deposits alone.
-            double value = rate1 == 0 ? amt1 * tenure1 : amt1 * (System.Math.Pow(1 + quart_rate, quart_ten) - 1) / (1 - System.Math.Pow(1 + quart_rate, (-1.0 / 3.0)));
+            double value = annualRate == 0 ? amt * tenure : amt * (System.Math.Pow(1 + periodRate, periods) - 1) / (1 - System.Math.Pow(1 + periodRate, (-1.0 / 3.0)));
             // RD reuses the three result rows and the fourth option row for four compounding
             // frequencies instead of EMI, interest and total.
             lblEMIDisplayText.Text = "Quarterly Compounding";
             lblEMi.Text = value.ToString("0.##");
-            quart_rate = rate1 / 12; quart_ten = tenure1;
+            periodRate = annualRate / 12; periods = tenure;
             // With monthly compounding the exponent is -1, so the denominator is 1 - 1/(1+r/12).
-            value = rate1 == 0 ? amt1 * tenure1 : amt1 * (System.Math.Pow(1 + quart_rate, quart_ten) - 1) / (1 - System.Math.Pow(1 + quart_rate, (-1.0 / 1.0)));
+            value = annualRate == 0 ? amt * tenure : amt * (System.Math.Pow(1 + periodRate, periods) - 1) / (1 - System.Math.Pow(1 + periodRate, (-1.0 / 1.0)));
             lblInterestDisplayText.Text = "Monthly Compounding";
             lblInterest.Text = value.ToString("0.##");
-            quart_rate = rate1 / 2;
+            periodRate = annualRate / 2;
             // Months over 12 times 2 gives the number of half years; a month is a sixth of one.
-            quart_ten = ((double)tenure1) / 12 * 2;
-            value = rate1 == 0 ? amt1 * tenure1 : amt1 * (System.Math.Pow(1 + quart_rate, quart_ten) - 1) / (1 - System.Math.Pow(1 + quart_rate, (-1.0 / 6.0)));
+            periods = tenure / 12 * 2;
+            value = annualRate == 0 ? amt * tenure : amt * (System.Math.Pow(1 + periodRate, periods) - 1) / (1 - System.Math.Pow(1 + periodRate, (-1.0 / 6.0)));
             lblTotalDisplayText.Text = "Half Yearly Compounding";
             lblTotal.Text = value.ToString("0.##");
             // Months over 12 gives years; a month is a twelfth of one.
-            quart_rate = rate1; quart_ten = ((double)tenure1) / 12;
-            value = rate1 == 0 ? amt1 * tenure1 : amt1 * (System.Math.Pow(1 + quart_rate, quart_ten) - 1) / (1 - System.Math.Pow(1 + quart_rate, (-1.0 / 12.0)));
+            periodRate = annualRate; periods = tenure / 12;
+            value = annualRate == 0 ? amt * tenure : amt * (System.Math.Pow(1 + periodRate, periods) - 1) / (1 - System.Math.Pow(1 + periodRate, (-1.0 / 12.0)));
             lblOption4text.Text = "Yearly Compounding";
             lblOption4Val.Text = value.ToString("0.##");
 
