@@ -253,40 +253,32 @@ namespace FinanceCalc
 
         }
 
-        void SimpleInterest(double amt, double tenure1, double rate1)
+        void SimpleInterest(double principalAmount, double tenureInYear, double rate)
         {
-            double principalAmount = amt;
-            double tenureInYear = tenure1;
-            double r = rate1 / 100;
+            double r = rate / 100;
             // Simple interest: P + P*n*r. Example: 1000 at 5% for 3 years gives 1150.
             double mAmount = principalAmount + (principalAmount * tenureInYear * r);
             lblEMIDisplayText.Text = "Maturity Amount";
             lblEMi.Text = mAmount.ToString("0.##");
 
             lblInterestDisplayText.Text = "Interest";
-            lblInterest.Text = ((mAmount) - principalAmount).ToString("0.##");
+            lblInterest.Text = (mAmount - principalAmount).ToString("0.##");
 
             lblTotalDisplayText.Text = "Principal AMount";
-            lblTotal.Text = amt.ToString("0.##");
+            lblTotal.Text = principalAmount.ToString("0.##");
 
         }
 
-        void CompoundInterest(double amt, double tenure1, double rate1)
+        void CompoundInterest(double principalAmount, double noOfYears, double rateOfInterest)
         {
 
 
             // Any exception here leaves the labels set so far as they are and shows no message.
             try
             {
-                double principalAmount = amt;
-
-                double noOfYears = tenure1;
-
-                double rateOfInterest = rate1;
-
                 // Annual compounding; the rows below repeat it with 2, 4, 12 and 52 periods a
                 // year, rate and count scaled to match.
-                double mAmount = principalAmount * System.Math.Pow((1 + (rateOfInterest / 100)), (noOfYears));
+                double mAmount = principalAmount * System.Math.Pow(1 + rateOfInterest / 100, noOfYears);
 
                 lblEMIDisplayText.Text = "Maturity Amount";
                 lblEMi.Text = mAmount.ToString("0.##");
@@ -335,14 +327,11 @@ namespace FinanceCalc
             await Navigation.PushAsync(new EMIView(principal,rate,tenure, emi));
         }
 
-        void FixedDeposit(double amt, double tenure1, double rate1)
+        void FixedDeposit(double principalAmount, double noOfYears, double rateOfInterest)
         {
             try
             {
-                double principalAmount = amt;
-                double noOfYears = tenure1;
-                double rateOfInterest = rate1;
-                double mAmount = principalAmount * System.Math.Pow((1 + (rateOfInterest / 100)), (noOfYears));
+                double mAmount = principalAmount * System.Math.Pow(1 + rateOfInterest / 100, noOfYears);
                 lblEMIDisplayText.Text="Maturity Amount";
                 lblEMi.Text = mAmount.ToString("0.##");
                
