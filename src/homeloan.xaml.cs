@@ -152,13 +152,12 @@ namespace FinanceCalc
                         ctlInfo.Show("Enter tenure(year)", "Info");
                         return;
                     }
-                    double r = rate;
                     // Each yearly deposit compounds for the years it stays in: the first for all
                     // years, the last for one. Example: 1000 a year at 10% for 2 years gives
                     // 1000*1.21 + 1000*1.1 = 2310.
                     for (int i = years; i > 0; i--)
                     {
-                        sum += amt * System.Math.Pow(1.0 + r / 100, i);
+                        sum += amt * System.Math.Pow(1.0 + rate / 100, i);
                     }
                     lblEMi.Text = sum.ToString("0.##");
                     // Interest is the maturity sum minus the plain total deposited (amt * years).
@@ -172,11 +171,11 @@ namespace FinanceCalc
 
                 case 5:
                     double t = double.Parse(tenurestr);
-                    double ams = rate;
+                    double dearnessAllowance = rate;
                     // Pay plus D.A. (entered in the rate field) times 15 days per year of service
                     // over a 26 working-day month. Example: 26000 with no D.A. for 10 years gives
                     // 150000.
-                    double gratuity = ((amt + ams) * 15 * t) / 26.0;
+                    double gratuity = ((amt + dearnessAllowance) * 15 * t) / 26.0;
                     lblEMi.Text = gratuity.ToString("0.##");
                     grdResult.IsVisible = true;
                     break;
