@@ -40,41 +40,41 @@ namespace FinanceCalc.Pages
             double principal = double.Parse(strPrincipal);
             double rate = double.Parse(strRate);
             double tenure = double.Parse(strTenure);
-            double _R = 0.0;
-            double _N = 0.0;
+            double periodRate = 0.0;
+            double periods = 0.0;
             switch (drp.SelectedIndex)
             {
                 case 0:
                     //Monthly
-                    _R = (rate / 100 / 12);
-                    _N = tenure;
+                    periodRate = rate / 100 / 12;
+                    periods = tenure;
                     break;
                 case 1:
                     //Quaterly
-                    _R = (rate / 100 / 4);
-                    // _N can be fractional, e.g. 10 months quarterly gives 3.33 periods, which
-                    // Math.Pow accepts.
-                    _N = tenure / 3;
+                    periodRate = rate / 100 / 4;
+                    // The count can be fractional, e.g. 10 months quarterly gives 3.33 periods,
+                    // which Math.Pow accepts.
+                    periods = tenure / 3;
                     break;
                 case 2:
                     //Half Yearly
-                    _R = (rate / 100 / 2);
-                    _N = tenure / 6;
+                    periodRate = rate / 100 / 2;
+                    periods = tenure / 6;
                     break;
                 case 3:
                     //Yearly
-                    _R = (rate / 100 / 1);
-                    _N = (tenure / 12);
+                    periodRate = rate / 100;
+                    periods = tenure / 12;
                     break;
             }
-            // Future value of an annuity due: each deposit compounds _N periods including the one
-            // it is made in. Example: 1000 monthly at 12% for 12 months gives _R 0.01, _N 12,
-            // about 12809.33. A zero rate is the deposits alone, and an unmatched picker index
-            // leaves both at zero.
-            double maturity = _R == 0 ? principal * _N : principal * (((Math.Pow(1 + _R, _N) - 1) / _R)) * (1 + _R);
+            // Future value of an annuity due: each deposit compounds for the periods left, including
+            // the one it is made in. Example: 1000 monthly at 12% for 12 months gives periodRate
+            // 0.01, periods 12, about 12809.33. A zero rate is the deposits alone, and an unmatched
+            // picker index leaves both at zero.
+            double maturity = periodRate == 0 ? principal * periods : principal * ((Math.Pow(1 + periodRate, periods) - 1) / periodRate) * (1 + periodRate);
             lblMaturity.Text = maturity.ToString("0.##");
-            // Total investment: one deposit for each of the _N periods the formula counts.
-            lblEffectiveRate.Text = (principal * _N).ToString("0.##");
+            // Total investment: one deposit for each of the periods the formula counts.
+            lblEffectiveRate.Text = (principal * periods).ToString("0.##");
         }
     }
 }
