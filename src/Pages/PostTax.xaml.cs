@@ -29,10 +29,9 @@ namespace FinanceCalc.Pages
                 return;
             }
 
-            // This field holds the tax bracket percent, not a tenure; the XAML caps it at two
-            // digits.
-            string strTenure = this.txtIncomeTax.Text.Trim();
-            if (string.IsNullOrEmpty(strTenure) || !double.TryParse(strTenure, out _))
+            // The tax bracket percent; the XAML caps it at two digits.
+            string strIncomeTax = this.txtIncomeTax.Text.Trim();
+            if (string.IsNullOrEmpty(strIncomeTax) || !double.TryParse(strIncomeTax, out _))
             {
                 this.ctlInfo.Show("Enter tenure(year)", "Info");
                 return;
@@ -40,18 +39,18 @@ namespace FinanceCalc.Pages
 
             double amount = double.Parse(strPrincipalAmt);
             double interestRate = double.Parse(strInterestRate);
-            double tenure = double.Parse(strTenure);
+            double incomeTax = double.Parse(strIncomeTax);
 
             // Interest after tax: tax percent of the rate is removed. Example: rate 8, tax 30
             // gives 8 - 2.4 = 5.6.
-            double p = interestRate - ((interestRate * tenure) / 100);
+            double effectiveRate = interestRate - ((interestRate * incomeTax) / 100);
 
             int t = 1;
-            double r = p / 100;
+            double r = effectiveRate / 100;
             // Simple interest over one year. Example: amount 10000 at 5.6 gives 10560.
             double maturity = amount + amount * t * r;
             this.lblMaturity.Text = maturity.ToString("0.##");
-            this.lblEffectiveRate.Text = p.ToString("0.##");
+            this.lblEffectiveRate.Text = effectiveRate.ToString("0.##");
         }
     }
 }
