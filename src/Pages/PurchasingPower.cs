@@ -64,23 +64,23 @@ namespace FinanceCalc.Pages {
             }
             // txtIncomeTax holds the number of years; its layout caps it at two characters, so at
             // most 99.
-            var sTen = txtIncomeTax.Text.Trim();
-            if (string.IsNullOrEmpty(sTen) || !double.TryParse(sTen, out _)) {
+            var sYears = txtIncomeTax.Text.Trim();
+            if (string.IsNullOrEmpty(sYears) || !double.TryParse(sYears, out _)) {
                 ctlInfo.Show("Enter tenure(year)", "Info");
                 return;
             }
             // Text that is not a number stopped above; parsing follows the device culture.
-            var na = double.Parse(sAmt);
+            var amount = double.Parse(sAmt);
             var rate = double.Parse(sRate);
-            var ten = double.Parse(sTen);
+            var years = double.Parse(sYears);
             // Turns the percent into a fraction, e.g. 5 becomes 0.05.
-            var dRate = (rate/100)/1;
+            var dRate = rate / 100;
             // Discounts the amount by compound inflation: 1000 at 5% over 2 years is 1000 / 1.05^2
             // = 1000 / 1.1025 ≈ 907.03. A rate of 0 returns the amount unchanged.
-            var value = na / Math.Pow(1 + dRate, ten);
+            var value = amount / Math.Pow(1 + dRate, years);
             // Shows the years as typed rather than the parsed number, and the result with at most
             // two decimals.
-            lblMaturity.Text = string.Format("The value of amount {0} will decline to {1} in {2} years", na, value.ToString("0.##"), sTen);
+            lblMaturity.Text = string.Format("The value of amount {0} will decline to {1} in {2} years", amount, value.ToString("0.##"), sYears);
         }
         
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
