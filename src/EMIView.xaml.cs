@@ -5,11 +5,11 @@ namespace FinanceCalc
     using System.Collections.ObjectModel;
 
 
-    [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
-    public partial class EMIView : global::Xamarin.Forms.ContentPage
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class EMIView : ContentPage
     {
         ObservableCollection<EMIdata> lst = new ObservableCollection<EMIdata>();
-		public EMIView(double princ, double rate, double tenure, double emi)
+		public EMIView(double principal, double rate, double tenure, double emi)
         {
 		    InitializeComponent();
             // Header row is the first list item, styled like data rows because all fields are
@@ -20,7 +20,7 @@ namespace FinanceCalc
             rate = rate / 100 / 12;
             EMIdata data;
             double interest;
-            double balance = princ;
+            double balance = principal;
             // One row per month; tenure is in years.
             for (int i=1;i<= tenure*12;i++)
             {
