@@ -208,7 +208,7 @@ namespace FinanceCalc
                     // P*r*(1+r)^n/((1+r)^n-1). Example: P=100000, 12% a year gives r=0.01, n=12
                     // months, emi is about 8884.88. A zero rate splits the principal evenly over
                     // the months.
-                    divider = System.Math.Pow(1 + rate, tenure) / (divider - 1);
+                    divider = divider / (divider - 1);
                     double emi = rate == 0 ? amt / tenure : amt * rate * divider;
                     double total = emi * tenure;
                     lblEMi.Text = emi.ToString("0.##");
