@@ -119,13 +119,13 @@ namespace FinanceCalc
         {
             var amtstr = txtAmt.Text.Trim();
             // An empty field, or text that is not a number, stops with a prompt.
-            if (string.IsNullOrEmpty(amtstr) || !double.TryParse(amtstr, out _))
+            if (string.IsNullOrEmpty(amtstr) || !double.TryParse(amtstr, out double amt))
             {
                 ctlInfo.Show("Enter principal amount.", "Info");
                 return;
             }
             var ratestr = txtRate.Text.Trim();
-            if (string.IsNullOrEmpty(ratestr) || !double.TryParse(ratestr, out _))
+            if (string.IsNullOrEmpty(ratestr) || !double.TryParse(ratestr, out double rate))
             {
                 ctlInfo.Show("Enter interest rate.", "Info");
                 return;
@@ -136,8 +136,6 @@ namespace FinanceCalc
                 ctlInfo.Show("Enter tenure(year)", "Info");
                 return;
             }
-            double amt = double.Parse(amtstr);
-            double rate = double.Parse(ratestr);
             // Tenure is turned into months here for the loan formula only; every other case
             // re-parses tenurestr in its own unit.
             double tenure = double.Parse(tenurestr) * 12;

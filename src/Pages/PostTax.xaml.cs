@@ -16,14 +16,14 @@ namespace FinanceCalc.Pages
         private void btnCalculate_Clicked(object sender, EventArgs e)
         {
             string strPrincipalAmt = this.txtAmt.Text.Trim();
-            if (string.IsNullOrEmpty(strPrincipalAmt) || !double.TryParse(strPrincipalAmt, out _))
+            if (string.IsNullOrEmpty(strPrincipalAmt) || !double.TryParse(strPrincipalAmt, out double amount))
             {
                 this.ctlInfo.Show("Enter principal amount.", "Info");
                 return;
             }
 
             string strInterestRate = this.txtRate.Text.Trim();
-            if (string.IsNullOrEmpty(strInterestRate) || !double.TryParse(strInterestRate, out _))
+            if (string.IsNullOrEmpty(strInterestRate) || !double.TryParse(strInterestRate, out double interestRate))
             {
                 this.ctlInfo.Show("Enter interest rate.", "Info");
                 return;
@@ -31,15 +31,11 @@ namespace FinanceCalc.Pages
 
             // The tax bracket percent; the XAML caps it at two digits.
             string strIncomeTax = this.txtIncomeTax.Text.Trim();
-            if (string.IsNullOrEmpty(strIncomeTax) || !double.TryParse(strIncomeTax, out _))
+            if (string.IsNullOrEmpty(strIncomeTax) || !double.TryParse(strIncomeTax, out double incomeTax))
             {
                 this.ctlInfo.Show("Enter tenure(year)", "Info");
                 return;
             }
-
-            double amount = double.Parse(strPrincipalAmt);
-            double interestRate = double.Parse(strInterestRate);
-            double incomeTax = double.Parse(strIncomeTax);
 
             // Interest after tax: tax percent of the rate is removed. Example: rate 8, tax 30
             // gives 8 - 2.4 = 5.6.

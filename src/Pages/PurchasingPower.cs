@@ -53,26 +53,23 @@ namespace FinanceCalc.Pages {
         private void btnCalculate_Clicked(object sender, System.EventArgs e) {
             // Trimming first means text of only spaces counts as empty.
             var sAmt = txtAmt.Text.Trim();
-            if (string.IsNullOrEmpty(sAmt) || !double.TryParse(sAmt, out _)) {
+            if (string.IsNullOrEmpty(sAmt) || !double.TryParse(sAmt, out double amount)) {
                 ctlInfo.Show("Enter principal amount.", "Info");
                 return;
             }
             var sRate = txtRate.Text.Trim();
-            if (string.IsNullOrEmpty(sRate) || !double.TryParse(sRate, out _)) {
+            if (string.IsNullOrEmpty(sRate) || !double.TryParse(sRate, out double rate)) {
                 ctlInfo.Show("Enter interest rate.", "Info");
                 return;
             }
             // txtIncomeTax holds the number of years; its layout caps it at two characters, so at
             // most 99.
             var sYears = txtIncomeTax.Text.Trim();
-            if (string.IsNullOrEmpty(sYears) || !double.TryParse(sYears, out _)) {
+            if (string.IsNullOrEmpty(sYears) || !double.TryParse(sYears, out double years)) {
                 ctlInfo.Show("Enter tenure(year)", "Info");
                 return;
             }
-            // Text that is not a number stopped above; parsing follows the device culture.
-            var amount = double.Parse(sAmt);
-            var rate = double.Parse(sRate);
-            var years = double.Parse(sYears);
+            // Parsing follows the device culture.
             // Turns the percent into a fraction, e.g. 5 becomes 0.05.
             var dRate = rate / 100;
             // Discounts the amount by compound inflation: 1000 at 5% over 2 years is 1000 / 1.05^2

@@ -19,27 +19,23 @@ namespace FinanceCalc.Pages
         void btnCalculate_Clicked(object sender, EventArgs e)
         {
             string strPrincipal = txtAmt.Text.Trim();
-            if (string.IsNullOrEmpty(strPrincipal) || !double.TryParse(strPrincipal, out _))
+            if (string.IsNullOrEmpty(strPrincipal) || !double.TryParse(strPrincipal, out double principal))
             {
                 ctlInfo.Show("Enter principal amount.", "Info");
                 return;
             }
             string strRate = txtRate.Text.Trim();
-            if (string.IsNullOrEmpty(strRate) || !double.TryParse(strRate, out _))
+            if (string.IsNullOrEmpty(strRate) || !double.TryParse(strRate, out double rate))
             {
                 ctlInfo.Show("Enter interest rate.", "Info");
                 return;
             }
             string strTenure = txtIncomeTax.Text.Trim();
-            if (string.IsNullOrEmpty(strTenure) || !double.TryParse(strTenure, out _))
+            if (string.IsNullOrEmpty(strTenure) || !double.TryParse(strTenure, out double tenure))
             {
                 ctlInfo.Show("Enter tenure(year)", "Info");
                 return;
             }
-            // Trimmed fields are known to be numbers here.
-            double principal = double.Parse(strPrincipal);
-            double rate = double.Parse(strRate);
-            double tenure = double.Parse(strTenure);
             double periodRate = 0.0;
             double periods = 0.0;
             switch (drp.SelectedIndex)
